@@ -3,7 +3,6 @@ using System.Windows.Media;
 using cyneVex.Tools.SlideShow.ViewModel;
 using cyneVex.Tools.SlideShow.View.Control;
 using System.Windows.Controls;
-using cyneVex.Tools.SlideShow.Model.Timer;
 using cyneVex.Tools.SlideShow.Helper;
 using System.Windows.Interop;
 using System;
@@ -27,6 +26,7 @@ namespace cyneVex.Tools.SlideShow.View
       // Every viewer window shows the finish message when the shared view model reports that the
       // slideshow is over.
       ViewModelLocator.MainStatic.SlideshowFinished += MainStatic_SlideshowFinished;
+      ViewModelLocator.MainStatic.BeforeChangeCurrentViewerImage += MainStatic_BeforeChangeCurrentViewerImage;
       this.Loaded += ViewerWindow_Loaded;
     }
 

@@ -7,7 +7,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Controls;
 using cyneVex.Tools.SlideShow.Converters;
 using System.Windows.Input;
-using cyneVex.Tools.SlideShow.Model.Animation;
 using cyneVex.Tools.SlideShow.Helper;
 using cyneVex.Tools.SlideShow.View.Control;
 using System.Windows.Threading;
@@ -25,6 +24,13 @@ namespace cyneVex.Tools.SlideShow.View
     public ViewerWindowBase()
     {
       Properties.Settings.Default.PropertyChanged += AppSettings_PropertyChanged;
+      SizeChanged += Window_SizeChanged;
+      MouseDown += Window_MouseDown;
+      LocationChanged += Window_LocationChanged;
+      KeyDown += Window_KeyDown;
+      MouseMove += Window_MouseMove;
+      GotFocus += Window_GotFocus;
+      Activated += Window_Activated;
 
       SetUnInterruptibleWindows();
 

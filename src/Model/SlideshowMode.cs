@@ -1,0 +1,9 @@
+namespace cyneVex.Tools.SlideShow.Model
+{
+    public enum SlideshowMode
+    {
+        PanAndZoom,
+        SimpleFitted,
+        SimpleFilled
+    }
+}
