@@ -94,6 +94,10 @@ namespace cyneVex.Tools.SlideShow.View
 
     private void BackwardButton_Click(object sender, RoutedEventArgs e)
     {
+      HideCursorAndControlsTimer.Stop();
+      HideCursorAndControlsTimer.Start();
+
+      ViewModelLocator.MainStatic.BackToPreviousImage();
     }
 
     /// <summary>

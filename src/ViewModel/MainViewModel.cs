@@ -537,24 +537,19 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             else
             {
                 // An empty list ends the slideshow, or, with restart on, reloads from the selected
-                // paths. Both paths return early, so neither the sequential count nor
-                // AfterChangeCurrentViewerImage is touched.
+                // paths once a play list has been loaded. Both paths return early, so
+                // AfterChangeCurrentViewerImage is not raised.
                 if (!AppSettings.RestartSlideshowAfterEnded)
                 {
                     if (SlideshowFinished != null)
                         SlideshowFinished(this, null);
                 }
-                else
+                else if (FilePlayList != null)
                 {
                     ResetState();
                     LoadImageList();
                 }
                 return;
-            }
-
-            if (!Settings.Default.IsRandomSlideShow)
-            { 
-                SequentialPlayCount++;
             }
 
             if (AfterChangeCurrentViewerImage != null)
@@ -579,8 +574,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             if (FilePlayList.Count > 0)
             {
                 // In sequential mode SequentialPlayCount is the index of the next file. Each shown
-                // file is removed below and the count is stepped back, so the next pick stays at
-                // the front of the list.
+                // file is removed below, so the count stays 0 and every pick takes the front of the
+                // list.
                 int index = Settings.Default.IsRandomSlideShow ? RandomImageGenerator.Next(0, FilePlayList.Count) : SequentialPlayCount;
                 // Out-of-range index, for example a count left past the end after files were
                 // removed, resets sequential play to the start and returns no image this time.
@@ -593,6 +588,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 {
                     SequentialPlayCount = 0;
                 }
+                int shownIndex = index;
 
                 // Orientation matching runs only in random mode. The caller asks for it with the
                 // override for the background image even when the user setting is off.
@@ -618,12 +614,14 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                                 {
                                     imageSource = tempImageSource;
                                     path = FilePlayList[index].Path;
+                                    shownIndex = index;
                                     break;
                                 }
                                 else if (tempImageSource.Width < tempImageSource.Height && DisplayableRealEstateWidth < DisplayableRealEstateHeight)
                                 {
                                     imageSource = tempImageSource;
                                     path = FilePlayList[index].Path;
+                                    shownIndex = index;
                                     break;
                                 }
                             }
@@ -631,19 +629,16 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                     }
                 }
 
-                // index is the last one tried, which can differ from the image returned when no
-                // orientation match was found. That entry, not the shown one, is the one removed.
-                if (index < FilePlayList.Count && index > -1)
+                // shownIndex is the entry returned, the first pick when no orientation match was
+                // found.
+                if (shownIndex < FilePlayList.Count && shownIndex > -1)
                 {
                     // Removes the played file unless random mode is set to repeat. In sequential
                     // mode every file is removed, so the list empties and the slideshow ends or
                     // restarts.
                     if (!Settings.Default.RepeatRandomImage || !Settings.Default.IsRandomSlideShow)
                     {
-                        FilePlayList.RemoveAt(index);
-                        // Cancels the increment in UpdateUIImages so the sequential index stays at
-                        // 0 after each removal.
-                        SequentialPlayCount--;
+                        FilePlayList.RemoveAt(shownIndex);
                     }
                 }
             }
