@@ -46,7 +46,9 @@ namespace cyneVex.Tools.SlideShow.Helper
                 {
                     if (file.Length >= minFileSize && Array.Exists(extensions, x => string.Equals(x, file.Extension, StringComparison.OrdinalIgnoreCase)))
                     {
-                        files.Add(new Model.File() { Path = file.FullName });
+                        // The UI thread reads and empties the list while the search adds to it.
+                        lock (files)
+                            files.Add(new Model.File() { Path = file.FullName });
                     }
                 }
 

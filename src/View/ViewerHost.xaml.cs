@@ -117,6 +117,13 @@ namespace cyneVex.Tools.SlideShow.View
 
     private void ViewerWindowBase_Closed(object sender, EventArgs e)
     {
+      // A closed window can't be shown again, so it leaves the set and lets go of the shared view
+      // model's events and of its own timer.
+      ViewModelLocator.MainStatic.ViewerWindows.Remove(this);
+      ViewModelLocator.MainStatic.SlideshowFinished -= MainStatic_SlideshowFinished;
+      ViewModelLocator.MainStatic.BeforeChangeCurrentViewerImage -= MainStatic_BeforeChangeCurrentViewerImage;
+      HideCursorAndControlsTimer.Stop();
+
       // The reset happens only when a search thread was created.
       if (ViewModelLocator.MainStatic.SearchThread != null)
       {

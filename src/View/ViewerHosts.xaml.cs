@@ -22,7 +22,7 @@ namespace cyneVex.Tools.SlideShow.View
         bool result = false;
         foreach (var viewerHost in this)
         {
-          result = viewerHost.IsVisible;
+          result |= viewerHost.IsVisible;
         }
         return result;
       }

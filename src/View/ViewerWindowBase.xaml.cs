@@ -31,6 +31,7 @@ namespace cyneVex.Tools.SlideShow.View
       MouseMove += Window_MouseMove;
       GotFocus += Window_GotFocus;
       Activated += Window_Activated;
+      Closed += Window_Closed;
 
       SetUnInterruptibleWindows();
 
@@ -171,6 +172,11 @@ namespace cyneVex.Tools.SlideShow.View
     private void Window_Activated(object sender, EventArgs e)
     {
       SetBottomMostWindow();
+    }
+
+    private void Window_Closed(object sender, EventArgs e)
+    {
+      Properties.Settings.Default.PropertyChanged -= AppSettings_PropertyChanged;
     }
     #endregion
   }

@@ -115,7 +115,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             //Stop loading image paths if the load is in-progress
             SearchThread.Abort();
 
-            FilePlayList.Clear();
+            lock (FilePlayList)
+                FilePlayList.Clear();
 
             CurrentViewerImage = null;
             CurrentBackgroundImage = null;
@@ -225,7 +226,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 {
                     if (FilePlayList != null)
                     {
-                        FilePlayList.Clear();
+                        lock (FilePlayList)
+                            FilePlayList.Clear();
                         SequentialPlayCount = 0;
                     }
                 };
@@ -396,6 +398,10 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 FilePlayList = new FileCollection();
             }
 
+            // The selection is copied on the calling thread, so the user may change it while the
+            // search runs.
+            List<FileSystemObject> selectedPaths = new List<FileSystemObject>(SelectedFileSystemObjectPaths);
+
             //Abortable Patern
             ThreadStart = ()=>
             {
@@ -404,7 +410,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                     FilePlayList = new FileCollection();
                 }
 
-                foreach (FileSystemObject fso in SelectedFileSystemObjectPaths)
+                foreach (FileSystemObject fso in selectedPaths)
                 {
                     // Only the exact type Directory is traversed; every other FileSystemObject is
                     // cast to File and added directly, so a selected file skips the extension and
@@ -418,7 +424,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                     }
                     else
                     {
-                        FilePlayList.Add(fso as File);
+                        lock (FilePlayList)
+                            FilePlayList.Add(fso as File);
                     }
                 }
             };
@@ -467,9 +474,12 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         public void AdvanceToNextImage()
         {
             // Stop then Start restarts the interval, so the next automatic change comes a full
-            // interval after this manual one.
-            ViewerImageUpdateTimer.Stop();
-            ViewerImageUpdateTimer.Start();
+            // interval after this manual one. A paused timer stays paused.
+            if (ViewerImageUpdateTimer.IsEnabled)
+            {
+                ViewerImageUpdateTimer.Stop();
+                ViewerImageUpdateTimer.Start();
+            }
             UpdateUIImages();
         }
 
@@ -479,8 +489,11 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         /// </summary>
         public void BackToPreviousImage()
         {
-            ViewerImageUpdateTimer.Stop();
-            ViewerImageUpdateTimer.Start();
+            if (ViewerImageUpdateTimer.IsEnabled)
+            {
+                ViewerImageUpdateTimer.Stop();
+                ViewerImageUpdateTimer.Start();
+            }
             UpdateUIImages();
         }
 
@@ -518,14 +531,18 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 #endregion
 
                 string currentFilePath = "";
-                CurrentViewerImage = GetBestFitImage(out currentFilePath);
+                // The search thread may still be adding files, so each pick and its removal hold
+                // the play list's lock.
+                lock (FilePlayList)
+                    CurrentViewerImage = GetBestFitImage(out currentFilePath);
                 CurrentViewerImagePath = currentFilePath;
 
                 // The background is drawn after the main image, so with removal on, each tick can
                 // use up two files.
                 if (Settings.Default.ShowBackgroundImage)
                 {
-                    CurrentBackgroundImage = GetBestFitImage(true, out currentFilePath);
+                    lock (FilePlayList)
+                        CurrentBackgroundImage = GetBestFitImage(true, out currentFilePath);
                     CurrentBackgroundImagePath = currentFilePath;
                 }
                 else
@@ -682,7 +699,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
                 foreach (string filePath in filePaths)
                 {
                     // Paths are added without existence, extension or size checks.
-                    FilePlayList.Add(new File() { Path = filePath});
+                    lock (FilePlayList)
+                        FilePlayList.Add(new File() { Path = filePath});
                 }
             }
             catch
@@ -768,7 +786,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         {
             get
             {
-                return AppSettings.MinPictureSize.ToString() + " KB";
+                return (AppSettings.MinPictureSize / 1000).ToString() + " KB";
             }
         }
 
