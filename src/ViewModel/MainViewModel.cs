@@ -188,7 +188,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
 
         /// <summary>
         /// The FilePlayList collection contains a cached collection of paths
-        /// to image files. The collection will be repopulated using the SelectedDirectoryPath member when needed.
+        /// to image files. The collection will be repopulated using the SelectedFileSystemObjectPaths member when needed.
         /// </summary>
         public FileCollection FilePlayList
         {
@@ -209,16 +209,16 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         /// the file paths of the files within the directories in this collection. The files in the FilePlayList
         /// will all be traversed before repopulating the play list. 
         /// </summary>
-        private FileSystemObjectCollection<FileSystemObject> selectedDirectoryPath;
+        private FileSystemObjectCollection<FileSystemObject> selectedFileSystemObjectPaths;
         public FileSystemObjectCollection<FileSystemObject> SelectedFileSystemObjectPaths
         {
             get
             {
-                return selectedDirectoryPath;
+                return selectedFileSystemObjectPaths;
             }
             set
             {
-                selectedDirectoryPath = value;
+                selectedFileSystemObjectPaths = value;
                 // A handler is added each time the collection is set and is never removed. Any
                 // change to the selection empties the cached play list and restarts sequential
                 // play.
@@ -380,7 +380,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         private Random RandomImageGenerator { get; set; }
 
         /// <summary>
-        /// Creates an array containing image paths of unlimited directory depth using a SelectedDirectoryPath
+        /// Creates an array containing image paths of unlimited directory depth using the SelectedFileSystemObjectPaths
         /// </summary>
         public bool LoadImageList()
         {
@@ -435,15 +435,15 @@ namespace cyneVex.Tools.SlideShow.ViewModel
             SearchThread.Priority = ThreadPriority.BelowNormal;
             SearchThread.Start();
 
-            int numSecondsToWait = 0;
+            int numWaits = 0;
             // Polls every 100 ms until the search thread has added at least one file, giving up
             // after about 10 seconds (101 waits). The wait blocks the calling thread, so a slow
             // first match in a large tree can freeze the UI for that long.
             while (FilePlayList.Count == 0)
             {
                 Thread.Sleep(100);
-                if (numSecondsToWait > 100) break;
-                numSecondsToWait++;
+                if (numWaits > 100) break;
+                numWaits++;
             }
             // False means the search found nothing in time; the thread may still be running and
             // add files later, but no slideshow is started from here.
