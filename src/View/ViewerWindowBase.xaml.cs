@@ -144,7 +144,6 @@ namespace cyneVex.Tools.SlideShow.View
     private void Window_MouseMove(object sender, MouseEventArgs e)
     {
       Point curPos = e.GetPosition(this);
-      Point prevPos = this.PreviousCursorPosition;
 
       // Comparing positions ignores MouseMove events raised without the pointer moving, so those
       // events don't reveal the controls.

@@ -350,8 +350,8 @@ namespace cyneVex.Tools.SlideShow.ViewModel
 
         #region App Window Properties
         /// <summary>
-        /// A collection of overlayable ViewerOverlayWindow windows with a ViewerOverly as their Content.
-        /// This collection is populated by View.ViewerHosts at the end of the MainWindow constructor.
+        /// The ViewerHost windows of the current slideshow. MainWindow populates this collection
+        /// when Play opens the viewers.
         /// </summary>
         public ViewerHosts ViewerWindows { get; set; }
         #endregion
