@@ -489,12 +489,7 @@ namespace cyneVex.Tools.SlideShow.ViewModel
         /// </summary>
         public void BackToPreviousImage()
         {
-            if (ViewerImageUpdateTimer.IsEnabled)
-            {
-                ViewerImageUpdateTimer.Stop();
-                ViewerImageUpdateTimer.Start();
-            }
-            UpdateUIImages();
+            AdvanceToNextImage();
         }
 
         public void PauseImageUpateTimer()
